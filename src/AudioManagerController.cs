@@ -114,7 +114,7 @@ namespace SenseControl
         public bool FindAudioManagerWindow()
         {
             _iHandle = Win32Interop.FindWindow("AUDIO_MANAGER_ENG", "");
-            return true;
+            return _iHandle != 0;
         }
         public bool IsManilaRunning()
         {

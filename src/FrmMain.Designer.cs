@@ -506,6 +506,7 @@ namespace SenseControl
             0,
             0,
             0});
+            this.nudDetectionRange.ValueChanged += new System.EventHandler(this.nudDetectionRange_ValueChanged);
             // 
             // label11
             // 

@@ -93,7 +93,7 @@ namespace SenseControl
                 {
 
                     MessageBox.Show("Unable to find AUDIO_MANAGER_ENG, please navigate to the music tab in sense and re-launch MuSense. \n\nMuSense will now close.", "AUDIO_MANAGER_ENG service is not running", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                    this.Close();
+                    this.BeginInvoke(new MethodInvoker(this.Close));
 
                 }
 
@@ -106,7 +106,7 @@ namespace SenseControl
 
                    
                     MessageBox.Show("Sense/Manila is currently not enabled. \n\nTo use MuSense please ensure the Sense interface is enabled. \n\nMuSense will now close.", "Manila service is not running", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                    this.Close();
+                    this.BeginInvoke(new MethodInvoker(this.Close));
                 
                 
             }
@@ -472,22 +472,19 @@ namespace SenseControl
         private void playbackControlTimer_Tick(object sender, EventArgs e)
         {
 
-            // On a tick the counter is stepped up to pauseActionVal. Once it matches, it resets to
+            // Each tick steps the counter up by one. Once it matches pauseActionVal, it resets to
             // 0, polling resumes and the button turns black again.
-            do
+            if (++PCT == pauseActionVal)
             {
-                if (PCT == pauseActionVal)
-                {
-                    //Set timer back
+                //Set timer back
 
-                    playbackControlTimer.Enabled = false;
-                    PCT = 0;
-                    gPollTimer.Enabled = true;
-                    btnStartTimer.BackColor = Color.Black;
-                    return;
+                playbackControlTimer.Enabled = false;
+                PCT = 0;
+                gPollTimer.Enabled = true;
+                btnStartTimer.BackColor = Color.Black;
+                return;
 
-                }
-            } while (PCT++ < pauseActionVal);
+            }
         }
 
         private void pocketMode()
