@@ -17,7 +17,7 @@ public class JobTests
         using (App app = new App())
         {
             Assert.Empty(app.Dialogs);
-            Assert.Equal(new[] { "70", "90", "270", "290" }, new[] { app.Text("txtLXMin"), app.Text("txtLXMax"), app.Text("txtRXMin"), app.Text("txtRXMax") });
+            Assert.Equal(new[] { "70", "90", "270", "290" }, app.TiltWindows());
             Assert.Equal(9, app.Get<TrackBar>("threshold_trackBar").Value);
             Assert.Equal("Manual", app.Text("cmbCalMode"));
             Assert.True(app.Get<CheckBox>("chkContinuous").Checked);
@@ -26,36 +26,29 @@ public class JobTests
     }
 
     [Fact]
-    public void StartUpWithoutTheSenseShellWarnsAndCloses()
+    public void StartUpWithoutTheSenseShellOrTheAudioManagerWindowWarnsAndCloses()
     {
         foreach (Process shell in Process.GetProcessesByName("manila"))
         { shell.Kill(); shell.WaitForExit(); }
         try
-        {
-            using (App app = new App())
-            {
-                Assert.Equal(new[] { "Manila service is not running" }, app.Dialogs);
-                Assert.True(app.Form.IsDisposed);
-            }
-        }
+        { AssertWarnsAndCloses("Manila service is not running"); }
         finally
         { Process.Start("/Windows/manila.exe", "infinity"); }
-    }
 
-    [Fact]
-    public void StartUpWithoutTheAudioManagerWindowWarnsAndCloses()
-    {
         File.WriteAllText("/Windows/windows.txt", "");
         try
-        {
-            using (App app = new App())
-            {
-                Assert.Equal(new[] { "AUDIO_MANAGER_ENG service is not running" }, app.Dialogs);
-                Assert.True(app.Form.IsDisposed);
-            }
-        }
+        { AssertWarnsAndCloses("AUDIO_MANAGER_ENG service is not running"); }
         finally
         { File.WriteAllText("/Windows/windows.txt", "AUDIO_MANAGER_ENG\n"); }
+    }
+
+    static void AssertWarnsAndCloses(string warning)
+    {
+        using (App app = new App())
+        {
+            Assert.Equal(new[] { warning }, app.Dialogs);
+            Assert.True(app.Form.IsDisposed);
+        }
     }
 
     [Fact]
@@ -216,7 +209,7 @@ public class JobTests
             app.Get<TrackBar>("trbRight").Value = 20;
             app.Get<NumericUpDown>("nudDetectionRange").Value = 30;
             app.Click("btnSaveConfig");
-            Assert.Equal(new[] { "50", "80", "270", "300" }, new[] { app.Text("txtLXMin"), app.Text("txtLXMax"), app.Text("txtRXMin"), app.Text("txtRXMax") });
+            Assert.Equal(new[] { "50", "80", "270", "300" }, app.TiltWindows());
             Assert.Contains("\"lXMinVal\" value=\"50\"", File.ReadAllText(Phone.ConfigFile));
             Assert.Contains("\"rXMaxVal\" value=\"300\"", File.ReadAllText(Phone.ConfigFile));
         }
@@ -252,7 +245,7 @@ public class JobTests
             app.Click("btnRightCalSave");
 
             Assert.Equal(new[] { "Configuration saved" }, App.Answer(DialogResult.OK, () => app.Tick("calibrationTimer")));
-            Assert.Equal(new[] { "60", "80", "300", "320" }, new[] { app.Text("txtLXMin"), app.Text("txtLXMax"), app.Text("txtRXMin"), app.Text("txtRXMax") });
+            Assert.Equal(new[] { "60", "80", "300", "320" }, app.TiltWindows());
             Assert.Contains("\"rXMinVal\" value=\"300\"", File.ReadAllText(Phone.ConfigFile));
             Assert.False(app.Get<Timer>("calibrationTimer").Enabled);
         }

@@ -102,6 +102,12 @@ class App : IDisposable
         return Get<Control>(control).Text;
     }
 
+    /// <summary>The Config tab's boxes: left min and max, right min and max.</summary>
+    public string[] TiltWindows()
+    {
+        return new[] { Text("txtLXMin"), Text("txtLXMax"), Text("txtRXMin"), Text("txtRXMax") };
+    }
+
     /// <summary>Clicks a button (on its tab, as a user would) or a menu item; returns the dialogs' captions.</summary>
     public List<string> Click(string name, DialogResult answer = DialogResult.OK)
     {
