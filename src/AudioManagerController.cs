@@ -129,7 +129,7 @@ namespace SenseControl
             bla.StartInfo.FileName = @"\Windows\HTC_AudioManager_eng.lnk";
             bla.StartInfo.Arguments = "";
             bla.Start();
-
+            bla.Dispose();
         }
         public void StartAudioBooster()
         {
@@ -137,7 +137,7 @@ namespace SenseControl
             bla.StartInfo.FileName = @"\Windows\AudioBooster.exe";
             bla.StartInfo.Arguments = "";
             bla.Start();
-
+            bla.Dispose();
         }
         public void StartAccCalibrator()
         {
@@ -145,7 +145,7 @@ namespace SenseControl
             bla.StartInfo.FileName = @"\Windows\AccelerometerCalibrator.exe";
             bla.StartInfo.Arguments = "";
             bla.Start();
-
+            bla.Dispose();
         }
 
 
@@ -158,7 +158,7 @@ namespace SenseControl
             if (RunOnStartup)
             {
                 SHCreateShortcut(@"\Windows\StartUp\MuSense.lnk",
-                     "\"Program Files\\MuSense\\MuSense.exe\"");
+                     "\"\\Program Files\\MuSense\\MuSense.exe\"");
             }
 
             if (!RunOnStartup)

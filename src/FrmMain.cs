@@ -158,11 +158,15 @@ namespace SenseControl
                     chkContinuous.Checked = true;
                 }
 
-                // Only the string "1" checks a box. Any other value leaves the box as it was, so a
-                // reload never unchecks it.
+                // Only the string "1" checks a box. Any other lock value unchecks chkOnLock, so a
+                // reset to defaults leaves lock mode.
                 if (ConfigurationManager.AppSettings["lockedState"] == Convert.ToString(1))
                 {
                     chkOnLock.Checked = true;
+                }
+                else
+                {
+                    chkOnLock.Checked = false;
                 }
 
             }
@@ -473,14 +477,14 @@ namespace SenseControl
         {
 
             // Each tick steps the counter up by one. Once it matches pauseActionVal, it resets to
-            // 0, polling resumes and the button turns black again.
+            // 0, polling resumes unless pocket mode holds it, and the button turns black again.
             if (++PCT == pauseActionVal)
             {
                 //Set timer back
 
                 playbackControlTimer.Enabled = false;
                 PCT = 0;
-                gPollTimer.Enabled = true;
+                gPollTimer.Enabled = !pocketTimer.Enabled;
                 btnStartTimer.BackColor = Color.Black;
                 return;
 
@@ -742,11 +746,11 @@ namespace SenseControl
 
         private void chkStartup_CheckStateChanged(object sender, EventArgs e)
         {
-            if (chkStartup.Enabled)
+            if (chkStartup.Checked)
             {
                 AMController.RunStartup(true);
             }
-            else if (!chkOnLock.Enabled)
+            else if (!chkStartup.Checked)
             {
                 AMController.RunStartup(false);
             }

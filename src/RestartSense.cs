@@ -28,6 +28,7 @@ namespace SenseControl
               Thread.Sleep(1000);
               RegKey.SetValue("Enabled", (int)1);
               PostMessage((IntPtr)HWND_BROADCAST, WM_WININICHANGE, 0xF2, 0);
+              RegKey.Close();
           }
       }
     }

@@ -16,10 +16,10 @@ namespace SenseControl
 		public static extern int FindWindowEx(int hwndParent, int hwndChildAfter,string strClassName, string strWindowName);
         
         /// <summary>
-        /// LPStr marshals lParam as an ANSI string.
+        /// LPWStr marshals lParam as a wide (UTF-16) string, as coredll expects.
         /// </summary>
         [DllImport("coredll.dll", EntryPoint = "SendMessage")]
-		public static extern int SendMessage(int hWnd, int Msg, int wParam, [MarshalAs(UnmanagedType.LPStr)]string lParam);
+		public static extern int SendMessage(int hWnd, int Msg, int wParam, [MarshalAs(UnmanagedType.LPWStr)]string lParam);
 
 		[DllImport("coredll.dll", EntryPoint = "SendMessage")]
 		public static extern int SendMessage(int hWnd, int Msg, int wParam, int lParam);

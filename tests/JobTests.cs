@@ -133,6 +133,13 @@ public class JobTests
             app.Tick("pocketTimer");
             Assert.True(app.Get<Timer>("gPollTimer").Enabled);
             Assert.False(app.Get<Timer>("pocketTimer").Enabled);
+
+            // Play at 110 enters pocket mode too, and the pause after it must not resume polling.
+            Phone.Sense("0 0 0 0 110");
+            app.Tick("gPollTimer");
+            app.Tick("playbackControlTimer");
+            app.Tick("playbackControlTimer");
+            Assert.False(app.Get<Timer>("gPollTimer").Enabled);
         }
     }
 
@@ -285,11 +292,15 @@ public class JobTests
         using (App app = new App())
         {
             app.Get<NumericUpDown>("nudPauseBetweenGestures").Value = 5;
+            app.Get<CheckBox>("chkContinuous").Checked = false;
+            app.Get<CheckBox>("chkOnLock").Checked = true;
             app.Click("btnSaveConfig");
             Assert.Equal(new[] { "Reset to defaults?" }, app.Click("mnuResetConfig", DialogResult.No));
             Assert.Equal(5, app.Get<NumericUpDown>("nudPauseBetweenGestures").Value);
             app.Click("mnuResetConfig", DialogResult.Yes);
             Assert.Equal(2, app.Get<NumericUpDown>("nudPauseBetweenGestures").Value);
+            Assert.False(app.Get<CheckBox>("chkOnLock").Checked);
+            Assert.True(app.Get<CheckBox>("chkContinuous").Enabled);
             Assert.Contains("\"pauseBetweenAction\" value=\"2\"", File.ReadAllText(Phone.ConfigFile));
         }
     }
