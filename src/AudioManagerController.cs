@@ -125,27 +125,27 @@ namespace SenseControl
 
         public void StartAudioManager()
         {
-            Process bla = new Process();
-            bla.StartInfo.FileName = @"\Windows\HTC_AudioManager_eng.lnk";
-            bla.StartInfo.Arguments = "";
-            bla.Start();
-            bla.Dispose();
+            Process process = new Process();
+            process.StartInfo.FileName = @"\Windows\HTC_AudioManager_eng.lnk";
+            process.StartInfo.Arguments = "";
+            process.Start();
+            process.Dispose();
         }
         public void StartAudioBooster()
         {
-            Process bla = new Process();
-            bla.StartInfo.FileName = @"\Windows\AudioBooster.exe";
-            bla.StartInfo.Arguments = "";
-            bla.Start();
-            bla.Dispose();
+            Process process = new Process();
+            process.StartInfo.FileName = @"\Windows\AudioBooster.exe";
+            process.StartInfo.Arguments = "";
+            process.Start();
+            process.Dispose();
         }
         public void StartAccCalibrator()
         {
-            Process bla = new Process();
-            bla.StartInfo.FileName = @"\Windows\AccelerometerCalibrator.exe";
-            bla.StartInfo.Arguments = "";
-            bla.Start();
-            bla.Dispose();
+            Process process = new Process();
+            process.StartInfo.FileName = @"\Windows\AccelerometerCalibrator.exe";
+            process.StartInfo.Arguments = "";
+            process.Start();
+            process.Dispose();
         }
 
 

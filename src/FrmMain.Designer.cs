@@ -27,7 +27,7 @@ namespace SenseControl
             this.mnuAB = new System.Windows.Forms.MenuItem();
             this.mnuAC = new System.Windows.Forms.MenuItem();
             this.menuItem2 = new System.Windows.Forms.MenuItem();
-            this.menuItem5 = new System.Windows.Forms.MenuItem();
+            this.mnuRestartSense = new System.Windows.Forms.MenuItem();
             this.mnuResetConfig = new System.Windows.Forms.MenuItem();
             this.menuItem6 = new System.Windows.Forms.MenuItem();
             this.mnuExit = new System.Windows.Forms.MenuItem();
@@ -124,7 +124,7 @@ namespace SenseControl
             this.menuItem1.MenuItems.Add(this.mnuAB);
             this.menuItem1.MenuItems.Add(this.mnuAC);
             this.menuItem1.MenuItems.Add(this.menuItem2);
-            this.menuItem1.MenuItems.Add(this.menuItem5);
+            this.menuItem1.MenuItems.Add(this.mnuRestartSense);
             this.menuItem1.MenuItems.Add(this.mnuResetConfig);
             this.menuItem1.MenuItems.Add(this.menuItem6);
             this.menuItem1.MenuItems.Add(this.mnuExit);
@@ -167,10 +167,10 @@ namespace SenseControl
             // 
             this.menuItem2.Text = "-";
             // 
-            // menuItem5
+            // mnuRestartSense
             // 
-            this.menuItem5.Text = "Restart Sense";
-            this.menuItem5.Click += new System.EventHandler(this.menuItem5_Click);
+            this.mnuRestartSense.Text = "Restart Sense";
+            this.mnuRestartSense.Click += new System.EventHandler(this.mnuRestartSense_Click);
             // 
             // mnuResetConfig
             // 
@@ -906,7 +906,7 @@ namespace SenseControl
         private System.Windows.Forms.MenuItem menuItem3;
         private System.Windows.Forms.MenuItem menuItem2;
         private System.Windows.Forms.Timer pocketTimer;
-        private System.Windows.Forms.MenuItem menuItem5;
+        private System.Windows.Forms.MenuItem mnuRestartSense;
         private System.Windows.Forms.MenuItem menuItem6;
         private System.Windows.Forms.MenuItem mnuResetConfig;
         private System.Windows.Forms.Label label4;

@@ -267,10 +267,10 @@ namespace SenseControl
         {
             HTCGSensor.ReadDataFromSensor();
 
-            int numOfShakes = 0;
+            int resetWindow = 0;
             // One less than the configured count, e.g. 3 gives 2. It is passed to the shake check
             // alongside the full count.
-            numOfShakes = -1 + shakeCounterVal;
+            resetWindow = -1 + shakeCounterVal;
 
             // The body always runs at least once. The while test treats the Y window as a plain
             // numeric range with no wrap past 360.
@@ -335,7 +335,7 @@ namespace SenseControl
             // from 900 to 1500.
             if (chkShakeDetection.Checked
                && HTCGSensor.SensorData.angleY >= (0) && HTCGSensor.SensorData.angleY <= 40
-               && HTCGSensor.IsShakeDetected(HTCGSensor.SensorDataOld, HTCGSensor.SensorData, (threshold_trackBar.Value * scalevalue), shakeCounterVal, numOfShakes))
+               && HTCGSensor.IsShakeDetected(HTCGSensor.SensorDataOld, HTCGSensor.SensorData, (threshold_trackBar.Value * scalevalue), shakeCounterVal, resetWindow))
             {
                 AMController.Pause();
                 btnStartTimer.BackColor = Color.Red;
@@ -787,7 +787,7 @@ namespace SenseControl
             MessageBox.Show("This application comes with no warranty. \n\nUse at your own risk. \n\nCreated by dev.sample. \n\n" + versionNo + "", "About MuSense");
         }
 
-        private void menuItem5_Click(object sender, EventArgs e)
+        private void mnuRestartSense_Click(object sender, EventArgs e)
         {
 
             RestartSense.RestartManila();

@@ -193,9 +193,9 @@ namespace SenseControl
 				DataOld.tiltZ = DataNew.tiltZ;
 
 				// The distance between the two tilt vectors, e.g. (0,0,0) to (3,4,0) gives 5.
-				double dThreashold = Math.Sqrt(Math.Pow(dNewX-dOldX,2)+Math.Pow(dNewY-dOldY,2)+Math.Pow(dNewZ-dOldZ,2));
+				double dDistance = Math.Sqrt(Math.Pow(dNewX-dOldX,2)+Math.Pow(dNewY-dOldY,2)+Math.Pow(dNewZ-dOldZ,2));
 				// A distance equal to the threshold counts as quiet.
-				if (dThreashold > threshold)
+				if (dDistance > threshold)
 				{
 					DetectWindowCount++;
 					// A shake needs detectwindow+1 hits, e.g. the third hit when detectwindow is

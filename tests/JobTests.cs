@@ -312,7 +312,7 @@ public class JobTests
         Registry.SetValue(TodayItem, "Enabled", 7);
         using (App app = new App())
         {
-            app.Click("menuItem5");
+            app.Click("mnuRestartSense");
             Assert.Equal(2, Regex.Matches(Phone.Reports, "PostMessage HWND_BROADCAST msg=0x1a wParam=0xf2").Count);
             Assert.Equal(1, Registry.GetValue(TodayItem, "Enabled", null));
         }
