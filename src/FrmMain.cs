@@ -146,8 +146,8 @@ namespace SenseControl
                 // The controls throw when given a value outside their designer range: pause 1..9,
                 // detection range 10..40, sliders 0..50, threshold 6..10. That throw also triggers
                 // a reset to defaults.
-                nudPauseBetweenGestures.Value = (decimal)pauseActionVal;
-                nudDetectionRange.Value = (decimal)detectRangeValue;
+                nudPauseBetweenGestures.Value = pauseActionVal;
+                nudDetectionRange.Value = detectRangeValue;
 
                 //Set bool config states
 

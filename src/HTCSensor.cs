@@ -178,8 +178,6 @@ namespace SenseControl
 		public bool IsShakeDetected(HTCSensorDataOld DataOld, HTCSensorData DataNew, 
                                     int threshold, int detectwindow, int resetwindow)
 		{
-			bool retval = false;
-
 			if(FirstTimeEntryFlag != 0)
 			{
 				double dOldX = Convert.ToDouble(DataOld.tiltX);
@@ -221,7 +219,7 @@ namespace SenseControl
 			}
 			FirstTimeEntryFlag = 1;
 
-			return retval;
+			return false;
 		}
     }
 }

@@ -23,10 +23,10 @@ namespace SenseControl
           {
               // OpenSubKey returns null if the key is absent, and SetValue then throws.
               RegistryKey RegKey = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Today\Items\HTC Sense", true);
-              RegKey.SetValue("Enabled", (int)0);
+              RegKey.SetValue("Enabled", 0);
               PostMessage((IntPtr)HWND_BROADCAST, WM_WININICHANGE, 0xF2, 0);
               Thread.Sleep(1000);
-              RegKey.SetValue("Enabled", (int)1);
+              RegKey.SetValue("Enabled", 1);
               PostMessage((IntPtr)HWND_BROADCAST, WM_WININICHANGE, 0xF2, 0);
               RegKey.Close();
           }
